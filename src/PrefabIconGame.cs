@@ -1,0 +1,7 @@
+using UnityEngine;
+[System.Serializable]
+public class PrefabIconGame
+{
+    public int id;
+    public GameObject prefab;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Declares no members or behaviour.
+/// </summary>
+public class TextHelper
+{
+}
