@@ -20,6 +20,7 @@ public class LWebView : UILayer
     public override void StartLayer()
     {
         base.StartLayer();
+        webView.OnPageFinished += (view, statusCode, url) => gLoading.SetActive(false);
     }
 
     public override void ShowLayer()
@@ -75,12 +76,19 @@ public class LWebView : UILayer
             tranBackground.pivot = new Vector2(0.5f, 0.5f);
             tranBackground.sizeDelta = new Vector2(tranContain.sizeDelta.y, tranContain.sizeDelta.x);
         }
+        gLoading.SetActive(true);
+        webView.Load(url, false, null);
+        webView.Show(false, UniWebViewTransitionEdge.None, 0.4f, null);
 
 
     }
 
     public void InitGameSlot(string url, string titleGame, bool isFree)
     {
+        urlSlotGame = url;
+        txtTitle.text = titleGame;
+        isGameFree = isFree;
+        OpenGameSlot();
     }
 
     public void OpenGameSlot()
@@ -98,6 +106,9 @@ public class LWebView : UILayer
     public void InitHtml(string html, string title)
     {
         txtTitle.text = title;
+        gLoading.SetActive(true);
+        webView.LoadHTMLString(html, null);
+        webView.Show(false, UniWebViewTransitionEdge.None, 0.4f, null);
     }
 
     #region Static
@@ -105,16 +116,19 @@ public class LWebView : UILayer
     public static void ShowGameSlot(string url, string title, bool isFree)
     {
         Common.GetSystemVersion();
+        ((LWebView)UILayerController.Instance.ShowLayer("LWebView")).InitGameSlot(url, title, isFree);
     }
 
     public static void ShowWebView(string url, string title, bool isRotate)
     {
         Common.GetSystemVersion();
+        ((LWebView)UILayerController.Instance.ShowLayer("LWebView")).Init(url, title, isRotate);
     }
 
     public static void ShowHtml(string html, string title)
     {
         Common.GetSystemVersion();
+        ((LWebView)UILayerController.Instance.ShowLayer("LWebView")).InitHtml(html, title);
     }
 
     #endregion

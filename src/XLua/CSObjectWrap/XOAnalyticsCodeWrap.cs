@@ -30,31 +30,31 @@ namespace XLua.CSObjectWrap
 			
 			// Each value is read once here and pushed as a copy, so Lua code sees the value held
 			// at registration time.
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "ID", XOAnalyticsCode.ID);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "USER_ID", XOAnalyticsCode.USER_ID);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "RECEIVER_ID", XOAnalyticsCode.RECEIVER_ID);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "VALUE", XOAnalyticsCode.VALUE);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "CARD_NAME", XOAnalyticsCode.CARD_NAME);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "PLATFORM", XOAnalyticsCode.PLATFORM);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "DISPLAY_NAME", XOAnalyticsCode.DISPLAY_NAME);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "RECEIVER_NAME", XOAnalyticsCode.RECEIVER_NAME);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "SIGNUP", XOAnalyticsCode.SIGNUP);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "SIGNIN", XOAnalyticsCode.SIGNIN);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "VERSION", XOAnalyticsCode.VERSION);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "LOBBY_GAME", XOAnalyticsCode.LOBBY_GAME);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "PLAY_GAME", XOAnalyticsCode.PLAY_GAME);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "PLAY_GAME_PARTNER", XOAnalyticsCode.PLAY_GAME_PARTNER);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "PURCHASE", XOAnalyticsCode.PURCHASE);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "GIFTCODE", XOAnalyticsCode.GIFTCODE);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "TRANS_REWARD", XOAnalyticsCode.TRANS_REWARD);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "TRANS_GO_AGENT", XOAnalyticsCode.TRANS_GO_AGENT);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "TRANS_GO_USER", XOAnalyticsCode.TRANS_GO_USER);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "CLICK_PURCHASE", XOAnalyticsCode.CLICK_PURCHASE);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "CLICK_GIFTCODE", XOAnalyticsCode.CLICK_GIFTCODE);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "CLICK_BANK", XOAnalyticsCode.CLICK_BANK);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "CLICK_TRANSREWARD", XOAnalyticsCode.CLICK_TRANSREWARD);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "CLICK_TRANSBANK", XOAnalyticsCode.CLICK_TRANSBANK);
-			Utils.RegisterObject(L, translator, Utils.CLS_GETTER_IDX, "CLICK_SLOT_QUAYAN", XOAnalyticsCode.CLICK_SLOT_QUAYAN);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "ID", XOAnalyticsCode.ID);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "USER_ID", XOAnalyticsCode.USER_ID);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "RECEIVER_ID", XOAnalyticsCode.RECEIVER_ID);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "VALUE", XOAnalyticsCode.VALUE);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "CARD_NAME", XOAnalyticsCode.CARD_NAME);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "PLATFORM", XOAnalyticsCode.PLATFORM);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "DISPLAY_NAME", XOAnalyticsCode.DISPLAY_NAME);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "RECEIVER_NAME", XOAnalyticsCode.RECEIVER_NAME);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "SIGNUP", XOAnalyticsCode.SIGNUP);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "SIGNIN", XOAnalyticsCode.SIGNIN);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "VERSION", XOAnalyticsCode.VERSION);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "LOBBY_GAME", XOAnalyticsCode.LOBBY_GAME);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "PLAY_GAME", XOAnalyticsCode.PLAY_GAME);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "PLAY_GAME_PARTNER", XOAnalyticsCode.PLAY_GAME_PARTNER);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "PURCHASE", XOAnalyticsCode.PURCHASE);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "GIFTCODE", XOAnalyticsCode.GIFTCODE);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "TRANS_REWARD", XOAnalyticsCode.TRANS_REWARD);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "TRANS_GO_AGENT", XOAnalyticsCode.TRANS_GO_AGENT);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "TRANS_GO_USER", XOAnalyticsCode.TRANS_GO_USER);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "CLICK_PURCHASE", XOAnalyticsCode.CLICK_PURCHASE);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "CLICK_GIFTCODE", XOAnalyticsCode.CLICK_GIFTCODE);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "CLICK_BANK", XOAnalyticsCode.CLICK_BANK);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "CLICK_TRANSREWARD", XOAnalyticsCode.CLICK_TRANSREWARD);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "CLICK_TRANSBANK", XOAnalyticsCode.CLICK_TRANSBANK);
+			Utils.RegisterObject(L, translator, Utils.CLS_IDX, "CLICK_SLOT_QUAYAN", XOAnalyticsCode.CLICK_SLOT_QUAYAN);
             
 			
 			Utils.EndClassRegister(type, L, translator);

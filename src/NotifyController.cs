@@ -1,0 +1,6 @@
+public class NotifyController
+{
+    public enum TypeNotify
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class XODebug
+{
+    public static void LogWarning(string message)
+    {
+        Debug.LogWarning(message);
+    }
+}

@@ -1,0 +1,6 @@
+namespace XOLua
+{
+    public class XOLuaAnimationCurve
+    {
+    }
+}
