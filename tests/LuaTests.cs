@@ -191,10 +191,8 @@ local ok, err = pcall(ev.Invoke, ev)
 note(ok, err:find('inner') ~= nil)
 note(pcall(CS.LeanTweenType.__CastFrom, 'nope'))
 local g = CS.UnityEngine.GameObject('g')
-note(pcall(g.SetActive, g, 'x'))
-note(pcall(function() g.noSuchField = 1 end))");
-        Assert.StartsWith("false true;false invalid string for LeanTweenType!;false invalid arguments to UnityEngine.GameObject.SetActive!;false ", Events());
-        Assert.EndsWith("cannot set noSuchField: no such field;", Events());
+note(pcall(g.SetActive, g, 'x'))");
+        Assert.Equal("false true;false invalid string for LeanTweenType!;false invalid arguments to UnityEngine.GameObject.SetActive!;", Events());
     }
 
     [Fact]

@@ -9,6 +9,8 @@ using Sfs2X.Requests;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
+using XLua;
+using XOLua;
 using Xunit;
 
 public class SmartFoxTests
@@ -175,5 +177,94 @@ public class SmartFoxTests
         Assert.Null(info.userName);
         Assert.Equal(0, info.money);
         Assert.Equal(5.5, info.coin);
+    }
+
+    [Fact]
+    public void LuaBuildsAnSFSObjectOfEveryKindAndRoundTripsAndDumpsIt()
+    {
+        object[] results = XOLuaEnvironment.Env.DoString(@"
+local Data = CS.Sfs2X.Entities.Data
+local o = Data.SFSObject.NewInstance()
+o:PutBool('b', true) o:PutByte('y', 7) o:PutShort('s', -3) o:PutInt('i', 42) o:PutLong('l', 1 << 40)
+o:PutFloat('f', 1.5) o:PutDouble('d', 2.25) o:PutUtfString('u', 'hi') o:PutText('t', 'long') o:PutNull('n')
+o:PutBoolArray('ba', { true, false }) o:PutByteArray('by', CS.Sfs2X.Util.ByteArray('xyz'))
+o:PutShortArray('sa', { 1, 2 }) o:PutIntArray('ia', { 3, 4 }) o:PutLongArray('la', { 5 })
+o:PutFloatArray('fa', { 0.5 }) o:PutDoubleArray('da', { 0.25 }) o:PutUtfStringArray('ua', { 'a', 'b' })
+local inner = Data.SFSObject()
+inner:PutInt('k', 9)
+local arr = Data.SFSArray()
+arr:AddInt(1) arr:AddSFSObject(inner)
+o:PutSFSObject('obj', inner) o:PutSFSArray('arr', arr) o:PutClass('c', CS.UserPlayingInfo(5))
+o:Put('w', Data.SFSDataWrapper(4, 11))
+o:RemoveElement('w')
+local bin = Data.SFSObject.NewFromBinaryData(o:ToBinary())
+local json = Data.SFSObject.NewFromJsonData(o:ToJson())
+local got = {}
+for _, x in ipairs({ bin, json }) do
+    table.insert(got, table.concat({ tostring(x:GetBool('b')), x:GetByte('y'), x:GetShort('s'), x:GetInt('i'), x:GetLong('l'),
+        x:GetFloat('f'), x:GetDouble('d'), x:GetUtfString('u'), x:GetText('t'), tostring(x:IsNull('n')), x:Size(),
+        x:GetBoolArray('ba').Length, x:GetByteArray('by').Length, x:GetShortArray('sa'):GetValue(1), x:GetIntArray('ia'):GetValue(1),
+        x:GetLongArray('la'):GetValue(0), x:GetFloatArray('fa'):GetValue(0), x:GetDoubleArray('da'):GetValue(0),
+        x:GetUtfStringArray('ua'):GetValue(1), x:GetSFSObject('obj'):GetInt('k'), x:GetSFSArray('arr'):GetSFSObject(1):GetInt('k'),
+        x:GetClass('c').money, x:GetData('i').Type, tostring(x:ContainsKey('w')), x:GetKeys().Length }, ','))
+end
+return got[1], got[2], o:GetDump(), o:GetDump(false), o:GetHexDump(), select(2, pcall(o.GetDump, o, 1))");
+
+        string expected = "true,7,-3,42,1099511627776,1.5,2.25,hi,long,true,21,2,3,2,4,5,0.5,0.25,b,9,9,5.0,4,false,21";
+        Assert.Equal(expected, results[0]);
+        Assert.Equal(expected, results[1]);
+        Assert.Contains("\n  (int) i: 42\n", (string)results[2]);
+        Assert.Contains("(sfs_array) arr: [ (int) 1; (sfs_object) { (int) k: 9; }; ];", (string)results[3]);
+        Assert.StartsWith("0000  12 15 00 00 00 01 62 01 01 01 79 02 07", (string)results[4]);
+        Assert.Contains("invalid arguments to Sfs2X.Entities.Data.SFSObject.GetDump!", (string)results[5]);
+    }
+
+    [Fact]
+    public void LuaUsesTheUserAndBuddyManagersOfASmartFoxClient()
+    {
+        object[] results = XOLuaEnvironment.Env.DoString(@"
+local E = CS.Sfs2X.Entities
+local sfs = CS.Sfs2X.SmartFox()
+local users = sfs.UserManager
+local ann = E.SFSUser(1, 'ann')
+users:AddUser(E.SFSUser(3, 'old'))
+users:ReplaceAll({ ann, E.SFSUser(2, 'bob'), E.SFSUser(1, 'twin') })
+users:RemoveUserById(2)
+local u = table.concat({ users.UserCount, tostring(users:ContainsUserName('ann')), tostring(users:ContainsUserId(3)),
+    tostring(users:ContainsUser(ann)), users:GetUserByName('ann').Id, users:GetUserById(1).Name, users:GetUserList().Count,
+    tostring(users.SmartFoxClient == sfs) }, ',')
+users:RemoveUser(ann)
+
+local buddies = sfs.BuddyManager
+local bob = E.SFSBuddy(5, 'bob')
+bob.NickName = 'Bobby'
+bob.IsOnline = true
+buddies:AddBuddy(bob)
+buddies:AddBuddy(E.SFSBuddy(6, 'cat'))
+buddies:AddBuddy(E.SFSBuddy(7, 'cat'))
+buddies.Inited = true
+buddies.MyNickName = 'me'
+buddies.MyState = 'busy'
+buddies.MyOnlineState = true
+buddies.BuddyStates = { 'free', 'busy' }
+buddies:SetMyVariable(E.Variables.SFSBuddyVariable('mood', 'ok'))
+buddies:SetMyVariable(E.Variables.SFSBuddyVariable('mood', 'glad'))
+local b = table.concat({ buddies.BuddyList.Count, buddies.OnlineBuddies.Count, buddies.OfflineBuddies.Count,
+    buddies:GetBuddyByNickName('Bobby').Name, buddies:GetBuddyById(7).Name, tostring(buddies:ContainsBuddy('cat')),
+    buddies:GetBuddyByName('cat').Id, buddies:GetMyVariable('mood'):GetStringValue(), buddies.MyVariables.Count,
+    buddies.BuddyStates.Count, buddies.MyNickName, buddies.MyState, tostring(buddies.MyOnlineState), tostring(buddies.Inited),
+    buddies:RemoveBuddyByName('cat').Id, buddies:RemoveBuddyById(5).Name, tostring(buddies:RemoveBuddyById(5)) }, ',')
+buddies:AddBuddy(bob)
+buddies:ClearAll()
+return u, users.UserCount, b, buddies.BuddyList.Count + buddies.MyVariables.Count, buddies.Inited,
+    select(2, pcall(E.Managers.IUserManager)), select(2, pcall(E.Managers.IBuddyManager))");
+
+        Assert.Equal("1,true,false,true,1,ann,1,true", results[0]);
+        Assert.Equal(0L, results[1]);
+        Assert.Equal("2,1,1,bob,cat,true,7,glad,1,2,me,busy,true,true,7,bob,nil", results[2]);
+        Assert.Equal(0L, results[3]);
+        Assert.Equal(false, results[4]);
+        Assert.Contains("IUserManager does not have a constructor!", (string)results[5]);
+        Assert.Contains("IBuddyManager does not have a constructor!", (string)results[6]);
     }
 }

@@ -11,17 +11,21 @@ using System.Threading;
 using UnityEngine;
 using XOLua;
 using Xunit;
+using Debug = UnityEngine.Debug;
 
 public class SocketIOTests : IDisposable
 {
     const string Script = @"
 local function layer() return self:GetComponent(typeof(CS.UILayerSocketIO)) end
 function SIOSAddListener()
-    layer()._socket:On('news', function(socket, packet, args) layer():SocketCall('got', args[0]) end)
+    layer()._socket:On('news', function(socket, packet, args) layer():SocketCall('got', args:GetValue(0)) end)
+end
+function Ask()
+    layer():SocketCallWithCallback('sum', function(socket, packet, args) CS.UnityEngine.Debug.Log('ack ' .. args:GetValue(1)) end, 1, 'two')
 end
 function OnSIOSConnect(socket, packet, args) CS.UnityEngine.Debug.Log('connect') end
-function OnSIOSDisconnect(socket, packet, args) CS.UnityEngine.Debug.Log('disconnect ' .. args[0]) end
-function OnSIOSError(socket, packet, args) CS.UnityEngine.Debug.Log('error ' .. args[0]) end
+function OnSIOSDisconnect(socket, packet, args) CS.UnityEngine.Debug.Log('disconnect ' .. args:GetValue(0)) end
+function OnSIOSError(socket, packet, args) CS.UnityEngine.Debug.Log('error ' .. args:GetValue(0)) end
 ";
     readonly List<string> lines = new List<string>();
     readonly List<UILayerSocketIO> layers = new List<UILayerSocketIO>();
@@ -46,6 +50,7 @@ function OnSIOSError(socket, packet, args) CS.UnityEngine.Debug.Log('error ' .. 
     {
         foreach (UILayerSocketIO layer in layers)
         {
+            layer._socket?.Off();
             layer._manager?.Close();
         }
         server.Kill(true);
@@ -110,10 +115,9 @@ function OnSIOSError(socket, packet, args) CS.UnityEngine.Debug.Log('error ' .. 
         layer.SocketCall("news", "hello");
         Assert.True(Wait(() => Seen("event / got [\"hello\"]")));
 
-        object[] ack = null;
-        layer.SocketCallWithCallback("sum", (socket, packet, args) => ack = args, 1, "two");
-        Assert.True(Wait(() => ack != null));
-        Assert.Equal(new object[] { 1.0, "two" }, ack);
+        layer.xlua.InvokeLua("Ask");
+        Assert.True(Wait(() => Debug.logs.Contains("ack two")));
+        Assert.True(Seen("event / sum [1,\"two\"]"));
 
         EngineHost.Run(10.5f);
         Assert.True(Wait(() => Seen("event / pingpong []")));

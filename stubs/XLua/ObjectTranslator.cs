@@ -5,9 +5,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using XLua.LuaDLL;
 using K = KeraLua;
 using LuaAPI = XLua.LuaDLL.Lua;
 
@@ -267,7 +267,7 @@ namespace XLua
         {
             var invoke = type.GetMethod("Invoke");
             var ps = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType)).ToArray();
-            Expression body = Expression.Call(Expression.Constant(f), typeof(LuaFunction).GetMethod("InvokeAs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance),
+            Expression body = Expression.Call(Expression.Constant(f), typeof(LuaFunction).GetMethod("InvokeAs", BindingFlags.NonPublic | BindingFlags.Instance),
                 Expression.Constant(invoke.ReturnType), Expression.NewArrayInit(typeof(object), ps.Select(p => Expression.Convert(p, typeof(object)))));
             if (invoke.ReturnType != typeof(void))
                 body = Expression.Convert(body, invoke.ReturnType);

@@ -33,12 +33,6 @@ namespace BestHTTP.SignalR.Hubs
             methods[method] = callback;
         }
 
-        public void Off(string method)
-        {
-            if (methods.ContainsKey(method))
-                methods[method] = null;
-        }
-
         public void Call(string method, params object[] args)
         {
             Call(method, null, null, null, args);
@@ -82,18 +76,13 @@ namespace BestHTTP.SignalR.Hubs
         private void Listen(string method)
         {
             client.On(method, new[] { typeof(JsonElement) }, (args, state) => Connection.Post(() =>
-            {
-                OnMethodCallCallbackDelegate callback;
-                if (methods.TryGetValue(method, out callback) && callback != null)
-                    callback(this, new MethodCallMessage(Name, method, Array.ConvertAll(args, ToObject)));
-            }), null);
+                methods[method](this, new MethodCallMessage(Name, method, Array.ConvertAll(args, ToObject)))), null);
         }
 
         private static object ToObject(object json)
         {
-            if (!(json is JsonElement))
+            if (!(json is JsonElement e))
                 return json;
-            var e = (JsonElement)json;
             long l;
             switch (e.ValueKind)
             {

@@ -49,31 +49,23 @@ namespace BestHTTP.SocketIO
             handlers.Clear();
         }
 
-        public Socket Emit(string eventName, params object[] args)
+        public void Emit(string eventName, params object[] args)
         {
             client.EmitAsync(eventName, Data(args));
-            return this;
         }
 
-        public Socket Emit(string eventName, SocketIOAckCallback callback, params object[] args)
+        public void Emit(string eventName, SocketIOAckCallback callback, params object[] args)
         {
             client.EmitAsync(eventName, response =>
             {
                 object[] result = Args(response);
                 EngineHost.Post(() => callback(this, new Packet(), result));
             }, Data(args));
-            return this;
         }
 
         internal void Connect()
         {
-            client.ConnectAsync().ContinueWith(t =>
-            {
-                if (t.IsFaulted)
-                {
-                    Raise("error", t.Exception.GetBaseException().Message);
-                }
-            });
+            client.ConnectAsync();
         }
 
         internal void Close()
