@@ -58,10 +58,10 @@ end
         EngineHost.Reset();
     }
 
-    static bool Wait(Func<bool> done)
+    static bool Wait(Func<bool> done, double seconds = 10)
     {
         var clock = Stopwatch.StartNew();
-        while (clock.Elapsed.TotalSeconds < 10)
+        while (clock.Elapsed.TotalSeconds < seconds)
         {
             EngineHost.Frame(0f);
             if (done())
@@ -131,7 +131,8 @@ end
         Assert.True(Wait(() => Logged("reconnecting false")));
 
         server = SignalRServer.Server.Start("--port=" + new Uri(url).Port);
-        Assert.True(Wait(() => Logged("reconnected true")));
+        // The client retries after 0, 2 and 10 seconds; a slow restart misses the first two.
+        Assert.True(Wait(() => Logged("reconnected true"), 20));
         Assert.True(layer.isConnected);
     }
 
