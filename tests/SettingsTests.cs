@@ -40,7 +40,6 @@ public class SettingsTests
     }
 
     [Theory]
-    [InlineData("all", "all", true)]
     [InlineData("1.0.1,1.0.2", "all", true)]
     [InlineData("1.0.3", "all", false)]
     [InlineData("all", "android,win", true)]

@@ -58,10 +58,10 @@ end
         EngineHost.Reset();
     }
 
-    static bool Wait(Func<bool> done, double seconds = 10)
+    static bool Wait(Func<bool> done)
     {
         var clock = Stopwatch.StartNew();
-        while (clock.Elapsed.TotalSeconds < seconds)
+        while (clock.Elapsed.TotalSeconds < 10)
         {
             EngineHost.Frame(0f);
             if (done())
@@ -126,14 +126,13 @@ end
     public void ServerDropReconnects()
     {
         UILayerSignalR layer = Connected();
-        server.StopAsync().Wait();
+        // Stopped at once: a graceful stop would let the client's first retry in again.
+        server.StopAsync(new CancellationToken(true)).Wait();
         ((IDisposable)server).Dispose();
         Assert.True(Wait(() => Logged("reconnecting false")));
 
         server = SignalRServer.Server.Start("--port=" + new Uri(url).Port);
-        // The client retries after 0, 2 and 10 seconds; a slow restart misses the first two.
-        Assert.True(Wait(() => Logged("reconnected true"), 20));
-        Assert.True(layer.isConnected);
+        Assert.True(Wait(() => Logged("reconnected true") && layer.isConnected));
     }
 
     [Fact]

@@ -110,14 +110,14 @@ function OnSIOSError(socket, packet, args) CS.UnityEngine.Debug.Log('error ' .. 
     {
         UILayerSocketIO layer = Connected("");
         Assert.Contains("connect", Debug.logs);
-        Assert.True(Seen("connect /"));
+        Assert.True(Wait(() => Seen("connect /")));
 
         layer.SocketCall("news", "hello");
         Assert.True(Wait(() => Seen("event / got [\"hello\"]")));
 
         layer.xlua.InvokeLua("Ask");
         Assert.True(Wait(() => Debug.logs.Contains("ack two")));
-        Assert.True(Seen("event / sum [1,\"two\"]"));
+        Assert.True(Wait(() => Seen("event / sum [1,\"two\"]")));
 
         EngineHost.Run(10.5f);
         Assert.True(Wait(() => Seen("event / pingpong []")));
