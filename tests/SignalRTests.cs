@@ -2,7 +2,6 @@
 // hosted here on a free loopback port.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -60,17 +59,7 @@ end
 
     static bool Wait(Func<bool> done)
     {
-        var clock = Stopwatch.StartNew();
-        while (clock.Elapsed.TotalSeconds < 10)
-        {
-            EngineHost.Frame(0f);
-            if (done())
-            {
-                return true;
-            }
-            Thread.Sleep(10);
-        }
-        return false;
+        return NetWait.Until(done);
     }
 
     static bool Logged(string line)

@@ -63,20 +63,9 @@ function OnSIOSError(socket, packet, args) CS.UnityEngine.Debug.Log('error ' .. 
         return Path.Combine(Path.GetDirectoryName(file), "..", "stubs", "socketio-server");
     }
 
-    // Frames with no simulated time pass, so the 10-second pingpong runs only in EngineHost.Run.
     static bool Wait(Func<bool> done)
     {
-        var clock = Stopwatch.StartNew();
-        while (clock.Elapsed.TotalSeconds < 10)
-        {
-            EngineHost.Frame(0f);
-            if (done())
-            {
-                return true;
-            }
-            Thread.Sleep(10);
-        }
-        return false;
+        return NetWait.Until(done);
     }
 
     bool Seen(string line)
