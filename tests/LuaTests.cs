@@ -196,13 +196,33 @@ note(pcall(g.SetActive, g, 'x'))");
     }
 
     [Fact]
-    public void LuaBuildsAComponentAndRunsATableAsACoroutine()
+    public void LuaIndexesArraysAndListsFromZero()
+    {
+        Env.DoString(@"
+local o = CS.Sfs2X.Entities.Data.SFSObject()
+o:PutIntArray('cards', { 4, 9 })
+local cards = o:GetIntArray('cards')
+cards[1] = cards[0] + 1
+note(cards.Length, cards[0], cards[1], (pcall(function() return cards[2] end)))
+local picker = CS.UnityEngine.GameObject('picker'):AddComponent(typeof(CS.TestManager))
+picker.listTop:Add(3)
+picker.listTop[0] = picker.listTop[0] + 4
+note(picker.listTop[0])");
+        Assert.Equal("2 4 5 false;7;", Events());
+        Assert.Equal(new List<int> { 7 }, TestManager.Instance.listTop);
+    }
+
+    [Fact]
+    public void LuaBuildsAComponentWithAnEventHandlerAndRunsATableAsACoroutine()
     {
         Behaviour(@"
 local go = CS.UnityEngine.GameObject('counter')
 local counter = go:AddComponent(typeof(CS.XOTextIncrease))
 counter.txtNum = go:AddComponent(typeof(CS.UnityEngine.UI.Text))
-counter:add_OnRunComplete(function() note('done', counter.txtNum.text, counter.numCurrent) end)
+local function removed() note('removed') end
+counter:OnRunComplete('+', function() note('done', counter.txtNum.text, counter.numCurrent) end)
+counter:OnRunComplete('+', removed)
+counter:OnRunComplete('-', removed)
 counter:AddNewNum(5000)
 local steps = 0
 self:StartCoroutine({ MoveNext = function(t)

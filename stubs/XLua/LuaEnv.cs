@@ -22,7 +22,7 @@ namespace XLua
         // The Lua side: the error check around each C# function, metatables' lookups, CS and typeof.
         const string Boot = @"
 local MARK, cache = ...
-local rawequal, rawset, error, setmetatable, tostring = rawequal, rawset, error, setmetatable, tostring
+local rawequal, rawset, error, setmetatable, tostring, type = rawequal, rawset, error, setmetatable, tostring, type
 local GC, TOSTR, EQ, RMETA, CLSFB, IMPORT
 local function check(first, ...)
     if rawequal(first, MARK) then error((...), 0) end
@@ -30,7 +30,7 @@ local function check(first, ...)
 end
 local H = { cache = cache }
 function H.wrap(f) return function(...) return check(f(...)) end end
-function H.mkobj(meta, methods, getters, setters, base)
+function H.mkobj(meta, methods, getters, setters, base, arrindex, arrnewindex)
     local nextindex, nextnewindex
     if base == true then
         nextindex = function(o, k) return RMETA(o, '__index')(o, k) end
@@ -44,11 +44,13 @@ function H.mkobj(meta, methods, getters, setters, base)
         if v ~= nil then return v end
         v = getters[k]
         if v ~= nil then return v(o) end
+        if arrindex and type(k) == 'number' then return arrindex(o, k) end
         if nextindex then return nextindex(o, k) end
     end
     meta.__newindex = function(o, k, v)
         local s = setters[k]
         if s ~= nil then return s(o, v) end
+        if arrnewindex and type(k) == 'number' then return arrnewindex(o, k, v) end
         if nextnewindex then return nextnewindex(o, k, v) end
         error('cannot set ' .. tostring(k) .. ': no such field', 2)
     end

@@ -43,6 +43,7 @@ namespace XLua
         readonly List<int> metaRefs = new List<int>(), classRefs = new List<int>();
         readonly List<object> objects = new List<object>();
         readonly Stack<int> free = new Stack<int>();
+        readonly Dictionary<Tuple<IntPtr, Type>, WeakReference<Delegate>> delegates = new Dictionary<Tuple<IntPtr, Type>, WeakReference<Delegate>>();
         readonly Dictionary<object, int> reverse = new Dictionary<object, int>(new Identity());
 
         internal ObjectTranslator(LuaEnv env) { this.env = env; }
@@ -235,8 +236,18 @@ namespace XLua
                         return bridge(Ref(L, idx), env);
                     return new LuaTable(Ref(L, idx), env);
                 case K.LuaType.Function:
-                    LuaFunction f = new LuaFunction(Ref(L, idx), env);
-                    return typeof(Delegate).IsAssignableFrom(t) ? MakeDelegate(t, f) : f;
+                    if (!typeof(Delegate).IsAssignableFrom(t))
+                        return new LuaFunction(Ref(L, idx), env);
+                    // One Lua function gives one delegate of each type while that delegate lives,
+                    // so a handler added to an event can be removed with the same function.
+                    var key = Tuple.Create(l.ToPointer(idx), t);
+                    WeakReference<Delegate> weak;
+                    Delegate d;
+                    if (delegates.TryGetValue(key, out weak) && weak.TryGetTarget(out d))
+                        return d;
+                    d = MakeDelegate(t, new LuaFunction(Ref(L, idx), env));
+                    delegates[key] = new WeakReference<Delegate>(d);
+                    return d;
             }
             return null;
         }

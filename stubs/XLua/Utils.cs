@@ -2,6 +2,7 @@
 // protocol (a type's metatable, method, getter and setter tables, then its class table) and a
 // reflection registration that binds any type's public members the same way.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -29,7 +30,8 @@ namespace XLua
             l.CreateTable(0, setter_count);
         }
 
-        // Members not found fall to the base type's metatable; an interface's, to the object's own type.
+        // Members not found fall to the array indexers for number keys, then to the base type's
+        // metatable; an interface's, to the object's own type.
         public static void EndObjectRegister(Type type, IntPtr L, ObjectTranslator translator, lua_CSFunction csIndexer, lua_CSFunction csNewIndexer, Type base_type, lua_CSFunction arrayIndexer, lua_CSFunction arrayNewIndexer)
         {
             K.Lua l = LuaAPI.S(L);
@@ -45,7 +47,14 @@ namespace XLua
                 translator.PushMeta(L, b);
             else
                 l.PushBoolean(type.IsInterface);
-            LuaAPI.Call(L, 5, 0);
+            foreach (lua_CSFunction f in new[] { arrayIndexer, arrayNewIndexer })
+            {
+                if (f != null)
+                    LuaAPI.PushFunction(L, f);
+                else
+                    l.PushNil();
+            }
+            LuaAPI.Call(L, 7, 0);
             l.Pop(4);
         }
 
@@ -99,9 +108,13 @@ namespace XLua
             foreach (string name in type.GetMethods(inst | BindingFlags.DeclaredOnly).Select(m => m.Name).Distinct())
                 RegisterFunc(L, METHOD_IDX, name, Invoker(tr, type, name, type.GetMethods(inst).Where(m => m.Name == name), 2));
             RegisterMembers(L, tr, false, type.GetProperties(inst | BindingFlags.DeclaredOnly), type.GetFields(inst | BindingFlags.DeclaredOnly));
+            foreach (EventInfo e in type.GetEvents(inst | BindingFlags.DeclaredOnly))
+                RegisterFunc(L, METHOD_IDX, e.Name, Event(tr, type, e));
             if (typeof(Delegate).IsAssignableFrom(type) && type.GetMethod("Invoke") != null)
                 RegisterFunc(L, OBJ_META_IDX, "__call", Invoker(tr, type, "Invoke", new[] { type.GetMethod("Invoke") }, 2));
-            EndObjectRegister(type, L, tr, null, null, null, null, null);
+            bool list = typeof(IList).IsAssignableFrom(type) && (type.IsArray || type.GetProperty("Item", new[] { typeof(int) }) != null);
+            Type element = type.IsArray ? type.GetElementType() : list ? type.GetProperty("Item", new[] { typeof(int) }).PropertyType : null;
+            EndObjectRegister(type, L, tr, null, null, null, list ? ArrayIndexer(tr) : null, list ? ArrayNewIndexer(tr, element) : null);
 
             ConstructorInfo[] ctors = type.GetConstructors();
             bool creatable = !type.IsAbstract && (ctors.Length > 0 || type.IsValueType);
@@ -138,6 +151,42 @@ namespace XLua
                 if (!f.IsInitOnly && !f.IsLiteral)
                     RegisterFunc(L, SETTER_IDX, f.Name, Setter(tr, isStatic, f.FieldType, f.SetValue));
             }
+        }
+
+        // Elements of an array or list, counting from 0.
+        static lua_CSFunction ArrayIndexer(ObjectTranslator tr)
+        {
+            return L =>
+            {
+                tr.PushAny(L, ((IList)tr.FastGetCSObj(L, 1))[LuaAPI.xlua_tointeger(L, 2)]);
+                return 1;
+            };
+        }
+
+        static lua_CSFunction ArrayNewIndexer(ObjectTranslator tr, Type element)
+        {
+            return L =>
+            {
+                ((IList)tr.FastGetCSObj(L, 1))[LuaAPI.xlua_tointeger(L, 2)] = tr.GetObject(L, 3, element);
+                return 0;
+            };
+        }
+
+        // obj:Event("+", f) adds the handler, obj:Event("-", f) removes it.
+        static lua_CSFunction Event(ObjectTranslator tr, Type type, EventInfo e)
+        {
+            return L =>
+            {
+                object self = tr.FastGetCSObj(L, 1);
+                Delegate handler = (Delegate)tr.GetObject(L, 3, e.EventHandlerType);
+                if (LuaAPI.xlua_is_eq_str(L, 2, "+"))
+                    e.AddEventHandler(self, handler);
+                else if (LuaAPI.xlua_is_eq_str(L, 2, "-"))
+                    e.RemoveEventHandler(self, handler);
+                else
+                    return LuaAPI.luaL_error(L, "invalid arguments to " + type.FullName + "." + e.Name + "!");
+                return 0;
+            };
         }
 
         static lua_CSFunction Getter(ObjectTranslator tr, bool isStatic, Func<object, object> get)
