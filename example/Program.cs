@@ -42,6 +42,7 @@ public static class Program
 
             UILayerController controller = new GameObject("UILayerController").AddComponent<UILayerController>();
             controller.layerPrefabs = new List<UILayer> { layerPrefab };
+            controller.uiCamera = new GameObject("UICamera").AddComponent<Camera>();
 
             UILayer layer = controller.ShowLayer("SampleLayer");
             EngineHost.Run(3f);

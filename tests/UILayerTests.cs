@@ -116,6 +116,8 @@ public class UILayerTests
         p.Close();
         Assert.True(InState(p, "ClosePopup") && p.anim.enabled);
         p.OnLayerPopupCloseDone();
+        Assert.True(p != null);
+        EngineHost.Frame();
         Assert.True(p == null);
         Assert.NotSame(p, ui.ShowLayer("P"));
     }

@@ -9,7 +9,11 @@ namespace UnityEngine.UI
 
         public void RefillCells(int offset = 0)
         {
-            foreach (Transform cell in content) Object.Destroy(cell.gameObject);
+            foreach (Transform cell in content)
+            {
+                cell.gameObject.SetActive(false);
+                Object.Destroy(cell.gameObject);
+            }
             for (int i = offset; i < totalCount; i++)
             {
                 GameObject cell = Object.Instantiate(prefab, content);

@@ -15,6 +15,7 @@ namespace UnityEngine
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         static readonly List<Coroutine> routines = new List<Coroutine>();
         static readonly List<Action> posted = new List<Action>();
+        internal static readonly List<Object> destroys = new List<Object>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         /// <summary>Runs each frame after the coroutines (LeanTween hooks in here).</summary>
         public static event Action LateFrame;
@@ -41,6 +42,12 @@ namespace UnityEngine
             foreach (Coroutine c in routines.Where(c => c.endOfFrame).ToList())
                 if (!c.done) { c.endOfFrame = false; Step(c); }
             routines.RemoveAll(c => c.done);
+            while (destroys.Count > 0)
+            {
+                Object[] gone = destroys.ToArray();
+                destroys.Clear();
+                foreach (Object o in gone) Object.DestroyNow(o);
+            }
         }
 
         public static void Run(float seconds, float dt = 1f / 60f)
@@ -63,8 +70,9 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (GameObject g in objects.ToList())
-                try { Object.Destroy(g); } catch (Exception) { }
+                try { Object.DestroyNow(g); } catch (Exception) { }
             objects.Clear();
+            destroys.Clear();
             behaviours.Clear();
             routines.Clear();
             lock (posted) posted.Clear();

@@ -11,11 +11,17 @@ namespace UnityEngine
 {
     public static class Debug
     {
-        /// <summary>Every logged line, in order (the console's stand-in).</summary>
+        /// <summary>Every logged line, in order; each is also written to the console, as the player does.</summary>
         public static readonly List<string> logs = new List<string>();
-        public static void Log(object message) { logs.Add(message + ""); }
-        public static void LogWarning(object message) { logs.Add(message + ""); }
-        public static void LogError(object message) { logs.Add(message + ""); }
+        public static void Log(object message) { Write(message); }
+        public static void LogWarning(object message) { Write(message); }
+        public static void LogError(object message) { Write(message); }
+
+        static void Write(object message)
+        {
+            logs.Add(message + "");
+            System.Console.WriteLine(message);
+        }
     }
 
     public static class Screen

@@ -29,7 +29,14 @@ namespace UnityEngine
         public static bool operator !=(Object a, Object b) { return !(a == b); }
         public static implicit operator bool(Object o) { return o != null; }
 
+        // As in the engine, the object goes at the end of the frame (one made outside a frame, at
+        // the end of the next); until then it stays usable.
         public static void Destroy(Object o)
+        {
+            if (o != null) EngineHost.destroys.Add(o);
+        }
+
+        internal static void DestroyNow(Object o)
         {
             if (o == null) return;
             if (o is GameObject g) g.DestroyTree(true);
