@@ -36,6 +36,14 @@ public class UILayerController : MonoBehaviour
             layer = Instantiate(prefab, transform);
         }
         layerCaches.Remove(layer);
+        // The layer on top stays beneath the new one: disabled, and slid out unless a popup covers it.
+        if (layers.Count > 0)
+        {
+            UILayer top = layers[layers.Count - 1];
+            top.DisableLayer();
+            if (layer.layerAnimType != UILayer.AnimType.Popup && top.anim != null)
+                top.PlayAnimation(UILayer.AnimKey.Hide);
+        }
         layer.gameObject.SetActive(true);
         // Wide screens (ratio above 1.9) match the canvas to the height.
         layer.InitLayer(key, (float)Screen.width / Screen.height, 1f);
@@ -44,9 +52,14 @@ public class UILayerController : MonoBehaviour
         // Ten orders a layer leave room for its UILayerChildOrder children.
         layer.SetSortOrder((layer.layerIndex + 1) * 10);
         if (isNew)
+        {
             layer.StartLayer();
+            layer.FirstLoadLayer();
+        }
         layer.ShowLayer();
         layer.EnableLayer();
+        if (layer.anim != null)
+            layer.ResetPosition();
         layer.PlayAnimation(layer.layerAnimType == UILayer.AnimType.Popup ? UILayer.AnimKey.OpenPopup : UILayer.AnimKey.Open);
         return layer;
     }
@@ -55,6 +68,16 @@ public class UILayerController : MonoBehaviour
     {
         layer.BeforeHideLayer();
         layer.DisableLayer();
+        // The layer beneath the top one becomes the top again, sliding back if it slid out.
+        if (layers.Count > 1 && layers[layers.Count - 1] == layer)
+        {
+            UILayer beneath = layers[layers.Count - 2];
+            beneath.gameObject.SetActive(true);
+            beneath.EnableLayer();
+            beneath.ReloadLayer();
+            if (layer.layerAnimType != UILayer.AnimType.Popup && beneath.anim != null)
+                beneath.PlayAnimation(UILayer.AnimKey.ReOpen);
+        }
         if (layer.anim != null)
             layer.PlayAnimation(layer.layerAnimType == UILayer.AnimType.Popup ? UILayer.AnimKey.ClosePopup : UILayer.AnimKey.Close);
         else

@@ -1,6 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using XOLua;
 using Xunit;
 using ZenFulcrum.EmbeddedBrowser;
 
@@ -125,25 +126,68 @@ public class UILayerTests
     [Fact]
     public void SlideLayerMovesAsideAndOnlyAGameLayerStaysActiveAfterSlidingOut()
     {
-        UILayer slide = Prefab<UILayer>("S");
+        UILayer slide = Prefab<UILayer>("S", true);
         slide.layerAnimType = UILayer.AnimType.Slide;
         slide.gContentAll = Child(slide, "content");
-        UILayer game = Prefab<UILayer>("G");
+        UILayer game = Prefab<UILayer>("G", true);
         game.isGameLayer = true;
         UILayerController ui = Controller(slide, game);
 
         UILayer s = ui.ShowLayer("S");
-        s.ResetPosition();
         RectTransform rect = s.gContentAll.GetComponent<RectTransform>();
         Assert.Equal(new Vector2(1334, 0), rect.offsetMin);
         Assert.Equal(new Vector2(1334, 0), rect.offsetMax);
+        UILayer g = ui.ShowLayer("G");
+        EngineHost.Run(0.25f);
+        Assert.True(InState(s, "Hide"));
         s.OnLayerSlideHideDone();
         Assert.False(s.gameObject.activeSelf);
 
-        UILayer g = ui.ShowLayer("G");
+        ui.ShowLayer("S");
+        EngineHost.Run(0.25f);
+        Assert.True(InState(g, "Hide"));
         g.OnLayerSlideHideDone();
         Assert.True(g.gameObject.activeSelf);
         Assert.False(g.isLayerAnimOpenDone);
+    }
+
+    [Fact]
+    public void LayerBeneathIsDisabledSlidOutAndBroughtBackWhenTheTopCloses()
+    {
+        XOLuaEnvironment.Env.DoString("heard = ''");
+        UILayer prefab = Prefab<UILayer>("A", true);
+        prefab.layerAnimType = UILayer.AnimType.Slide;
+        prefab.xlua = prefab.gameObject.AddComponent<XOLuaBehaviour>();
+        prefab.xlua.luaScript = new TextAsset(@"
+for _, name in ipairs({ 'InitLayer', 'StartLayer', 'FirstLoadLayer', 'ShowLayer', 'EnableLayer', 'ReloadLayer', 'DisableLayer', 'ResetPosition', 'OnLayerSlideHideDone', 'OnLayerReOpenDone' }) do
+    _ENV[name] = function() _G.heard = _G.heard .. name .. ';' end
+end");
+        UILayer slide = Prefab<UILayer>("B", true);
+        slide.layerAnimType = UILayer.AnimType.Slide;
+        UILayer popup = Prefab<UILayer>("P", true);
+        popup.layerAnimType = UILayer.AnimType.Popup;
+        UILayerController ui = Controller(prefab, slide, popup);
+
+        UILayer a = ui.ShowLayer("A");
+        UILayer b = ui.ShowLayer("B");
+        EngineHost.Run(0.25f);
+        Assert.True(InState(a, "Hide"));
+        a.OnLayerSlideHideDone();
+        Assert.False(a.gameObject.activeSelf);
+        b.Close();
+        Assert.True(a.gameObject.activeSelf);
+        EngineHost.Run(0.25f);
+        Assert.True(InState(a, "ReOpen"));
+        a.OnLayerReOpenDone();
+        b.OnLayerCloseDone();
+
+        UILayer p = ui.ShowLayer("P");
+        EngineHost.Run(0.25f);
+        Assert.True(a.gameObject.activeSelf && InState(a, "ReOpen"));
+        p.Close();
+        p.OnLayerPopupCloseDone();
+        Assert.Equal("InitLayer;StartLayer;FirstLoadLayer;ShowLayer;EnableLayer;ResetPosition;DisableLayer;OnLayerSlideHideDone;"
+            + "EnableLayer;ReloadLayer;OnLayerReOpenDone;DisableLayer;EnableLayer;ReloadLayer;", XOLuaEnvironment.Env.Global.Get<string>("heard"));
     }
 
     [Fact]
