@@ -112,9 +112,9 @@ namespace XLua
                 RegisterFunc(L, METHOD_IDX, e.Name, Event(tr, type, e));
             if (typeof(Delegate).IsAssignableFrom(type) && type.GetMethod("Invoke") != null)
                 RegisterFunc(L, OBJ_META_IDX, "__call", Invoker(tr, type, "Invoke", new[] { type.GetMethod("Invoke") }, 2));
-            bool list = typeof(IList).IsAssignableFrom(type) && (type.IsArray || type.GetProperty("Item", new[] { typeof(int) }) != null);
-            Type element = type.IsArray ? type.GetElementType() : list ? type.GetProperty("Item", new[] { typeof(int) }).PropertyType : null;
-            EndObjectRegister(type, L, tr, null, null, null, list ? ArrayIndexer(tr) : null, list ? ArrayNewIndexer(tr, element) : null);
+            Type element = type.IsArray ? type.GetElementType()
+                : typeof(IList).IsAssignableFrom(type) ? type.GetProperty("Item", new[] { typeof(int) })?.PropertyType : null;
+            EndObjectRegister(type, L, tr, null, null, null, element != null ? ArrayIndexer(tr) : null, element != null ? ArrayNewIndexer(tr, element) : null);
 
             ConstructorInfo[] ctors = type.GetConstructors();
             bool creatable = !type.IsAbstract && (ctors.Length > 0 || type.IsValueType);
