@@ -102,9 +102,10 @@ public class LLoginFacebookPC : UILayer
         xoLuaCallback = xoLuaTemp;
         linkLogin = linkLoginTemp;
         // A prior session first has its c_user cookie expired, then facebook.com is reloaded. With
-        // isLoginFacebook false, that load calls Login from onLoad.
+        // isLoginFacebook false, that load calls Login from onLoad, also when the layer is reused.
         if (isLogined)
         {
+            isLoginFacebook = false;
             gLoading.SetActive(true);
             gLoutOutLoading.SetActive(true);
             webView.EvalJS("document.cookie='c_user=;domain=.facebook.com;path=/;expires=Thu, 01 Jan 1970 00:00:01 GMT';", ("scripted command"));

@@ -15,6 +15,8 @@ public class XOSkeletonController : MonoBehaviour
     private string currentAnim;
 
     public void OnEnable() {
+        // Disabling stopped the sequence, so the start animation plays again from its first step.
+        currentAnim = null;
         if (!string.IsNullOrEmpty(startAnim)) {
             PlayAnim(startAnim);
         }
@@ -34,8 +36,8 @@ public class XOSkeletonController : MonoBehaviour
         });
 
         if (data != null) {
-            // currentAnim is set only on a match and is never cleared, so the same name replays
-            // only after a different one has been played.
+            // currentAnim is set only on a match and cleared on enable, so the same name replays
+            // only after a different one has been played or the object was enabled again.
             currentAnim = name;
             StopAllCoroutines();
             StartCoroutine(WaitAnimNext(data));

@@ -227,6 +227,10 @@ public class EngineTests
         ctl.PlayAnim("win");
         ctl.PlayAnim("none");
         Assert.Equal("b", Current(ctl.skeleton));
+        ctl.startAnim = "win";
+        go.SetActive(false);
+        go.SetActive(true);
+        Assert.Equal("a", Current(ctl.skeleton));
 
         GameObject go2 = Obj();
         XOSkeletonPlayNext next = go2.AddComponent<XOSkeletonPlayNext>();

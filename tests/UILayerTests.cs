@@ -242,7 +242,8 @@ end");
         prefab.gLoutOutLoading = Child(prefab, "logout");
         LLoginFacebookPC.isLogined = false;
         LLoginFacebookPC.fbSessionKey = null;
-        var fb = (LLoginFacebookPC)Controller(prefab).ShowLayer("LLoginFacebookPC");
+        UILayerController ui = Controller(prefab);
+        var fb = (LLoginFacebookPC)ui.ShowLayer("LLoginFacebookPC");
 
         fb.Init(null, "https://www.facebook.com/dialog/oauth?client_id=1");
         Assert.Equal("https://www.facebook.com/dialog/oauth?client_id=1", fb.webView.Url);
@@ -260,6 +261,14 @@ end");
         Assert.Equal("ABC", LLoginFacebookPC.fbSessionKey);
         Assert.False(fb.gameObject.activeSelf || LLoginFacebookPC.isLogined);
         Assert.True(fb.gLoading.activeSelf);
+
+        // Reused after a login of an earlier session: the home page load starts the login again.
+        LLoginFacebookPC.isLogined = true;
+        Assert.Same(fb, ui.ShowLayer("LLoginFacebookPC"));
+        fb.Init(null, "https://www.facebook.com/dialog/oauth?client_id=1");
+        Assert.Equal("https://www.facebook.com/", fb.webView.Url);
+        EngineHost.Frame();
+        Assert.Equal("https://www.facebook.com/dialog/oauth?client_id=1", fb.webView.Url);
     }
 
     static LWebViewPC SlotPC()
