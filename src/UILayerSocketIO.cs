@@ -73,6 +73,8 @@ public class UILayerSocketIO : UILayer
 
         _socket.Off();
         _manager.Close();
+        // The listeners are gone, so OnDisconnect will not clear this.
+        isConnected = false;
     }
 
     /// <summary>

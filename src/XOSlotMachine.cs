@@ -207,7 +207,7 @@ public class XOSlotMachine : MonoBehaviour
 		{
 			// Waits shrink as speed grows: speed 2 halves them. Speed must be above zero.
 			yield return new WaitForSeconds(delayNextColumn / speed);
-			// ClearUI clears isRunning, which stops the columns that have not started yet.
+			// A cleared isRunning stops the columns that have not started yet.
 			if (!isRunning)
 			{
 				break;
@@ -493,7 +493,8 @@ public class XOSlotMachine : MonoBehaviour
 
 	public void ClearUI()
 	{
-		// Clearing isRunning also stops any column starts still pending in MachineRunning.
+		// Stopping MachineRunning ends its pending column starts, even if a new spin starts at once.
+		StopAllCoroutines();
 		isRunning = false;
 		speed = speedDefault;
 		HideLineWin();
