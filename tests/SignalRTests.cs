@@ -1,4 +1,4 @@
-// Issue 9: UILayerSignalR driven from Lua against the SignalR stand-in server (stubs/SignalRServer),
+// UILayerSignalR driven from Lua against the SignalR stand-in server (stubs/SignalRServer),
 // hosted here on a free loopback port.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Issue 8: UILayerSocketIO against the Socket.IO stand-in server (stubs/socketio-server, started here
+// UILayerSocketIO against the Socket.IO stand-in server (stubs/socketio-server, started here
 // on a free loopback port; it prints one line per connect, event and disconnect).
 using System;
 using System.Collections.Generic;
