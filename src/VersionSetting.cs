@@ -42,8 +42,7 @@ public class VersionSetting
     /// </summary>
     public bool IsHaveMaintenance()
     {
-        bool flag = this.maintain != null && !string.IsNullOrEmpty(this.maintain.version);
-        if (flag)
+        if (this.maintain != null && !string.IsNullOrEmpty(this.maintain.version))
         {
             if (this.maintain.version.Contains("all") || this.maintain.version.Contains(GameConfig.Instance.VersionGame()))
             {
@@ -90,34 +89,22 @@ public class AssetBundleSetting
     /// </summary>
     public AssetBundleSettingItem GetAssetItemByName(string name)
     {
-        bool flag = this.data == null;
-        AssetBundleSettingItem result;
-        if (flag)
+        if (this.data == null)
         {
-            result = null;
+            return null;
         }
-        else
-        {
-            result = this.data.FirstOrDefault((AssetBundleSettingItem a) => a.name.Equals(name));
-        }
-        return result;
+        return this.data.FirstOrDefault((AssetBundleSettingItem a) => a.name.Equals(name));
     }
     /// <summary>
     /// Returns the first item whose gid list holds the id. Items without a gid list are skipped.
     /// </summary>
     public AssetBundleSettingItem GetAssetItemByGameId(int gameId)
     {
-        bool flag = this.data == null;
-        AssetBundleSettingItem result;
-        if (flag)
+        if (this.data == null)
         {
-            result = null;
+            return null;
         }
-        else
-        {
-            result = this.data.FirstOrDefault((AssetBundleSettingItem a) => a.gid != null && a.gid.Contains(gameId));
-        }
-        return result;
+        return this.data.FirstOrDefault((AssetBundleSettingItem a) => a.gid != null && a.gid.Contains(gameId));
     }
     /// <summary>
     /// A missing list counts as holding no ids.
