@@ -125,12 +125,12 @@ public class XOSlotMachine : MonoBehaviour
 			{
 				// ids are row by row, so i % configCol gives the column. With configCol 5, ids[7]
 				// goes to column 2.
-				int num = i % configCol;
-				if (!colIds.ContainsKey(num))
+				int column = i % configCol;
+				if (!colIds.ContainsKey(column))
 				{
-					colIds.Add(num, new List<int>());
+					colIds.Add(column, new List<int>());
 				}
-				colIds[num].Add(ids[i]);
+				colIds[column].Add(ids[i]);
 			}
 			StartCoroutine(MachineRunning(colIds));
 		}
@@ -146,12 +146,12 @@ public class XOSlotMachine : MonoBehaviour
 			{
 				// ids are column by column, so i / configRow gives the column. With configRow 3,
 				// ids[7] goes to column 2.
-				int num = i / configRow;
-				if (!colIds.ContainsKey(num))
+				int column = i / configRow;
+				if (!colIds.ContainsKey(column))
 				{
-					colIds.Add(num, new List<int>());
+					colIds.Add(column, new List<int>());
 				}
-				colIds[num].Add(ids[i]);
+				colIds[column].Add(ids[i]);
 			}
 			StartCoroutine(MachineRunning(colIds));
 		}
@@ -238,25 +238,25 @@ public class XOSlotMachine : MonoBehaviour
 				// Any wild in a column turns the whole column wild, except bonus, free and jackpot
 				// items.
 				bool hasWill = false;
-				for (int k = 0; k < columns.Count; k++)
+				for (int i = 0; i < columns.Count; i++)
 				{
-					if (columns[k].items.Any((XOSlotMachineItem a) => a.iconIndex == idItemWild))
+					if (columns[i].items.Any((XOSlotMachineItem a) => a.iconIndex == idItemWild))
 					{
 						hasWill = true;
-						gWillCards[k].SetActive(true);
+						gWillCards[i].SetActive(true);
 					}
 				}
 				if (hasWill)
 				{
 					OnCallBackShowWildItemLua.Invoke();
 					yield return new WaitForSeconds(0.7f / speed);
-					for (int l = 0; l < gWillCards.Count; l++)
+					for (int i = 0; i < gWillCards.Count; i++)
 					{
-						if (!gWillCards[l].activeSelf)
+						if (!gWillCards[i].activeSelf)
 						{
 							continue;
 						}
-						foreach (XOSlotMachineItem item in columns[l].items)
+						foreach (XOSlotMachineItem item in columns[i].items)
 						{
 							if (item.iconIndex != idItemBonus && item.iconIndex != idItemFree && item.iconIndex != idItemJackpot)
 							{
@@ -295,31 +295,31 @@ public class XOSlotMachine : MonoBehaviour
 				}
 				else
 				{
-					bool hasWill2 = false;
-					for (int m = 0; m < columns.Count; m++)
+					bool hasWill = false;
+					for (int i = 0; i < columns.Count; i++)
 					{
-						if (columns[m].items.Any((XOSlotMachineItem a) => a.iconIndex == idItemWild))
+						if (columns[i].items.Any((XOSlotMachineItem a) => a.iconIndex == idItemWild))
 						{
-							hasWill2 = true;
-							gWillCards[m].SetActive(true);
+							hasWill = true;
+							gWillCards[i].SetActive(true);
 						}
 					}
-					if (hasWill2)
+					if (hasWill)
 					{
 						OnCallBackShowWildItemLua.Invoke();
 						// Unlike the SLOT_25_LINE path, these waits are not divided by speed.
 						yield return new WaitForSeconds(0.7f);
-						for (int n = 0; n < gWillCards.Count; n++)
+						for (int i = 0; i < gWillCards.Count; i++)
 						{
-							if (!gWillCards[n].activeSelf)
+							if (!gWillCards[i].activeSelf)
 							{
 								continue;
 							}
-							foreach (XOSlotMachineItem item2 in columns[n].items)
+							foreach (XOSlotMachineItem item in columns[i].items)
 							{
-								if (item2.iconIndex != idItemBonus && item2.iconIndex != idItemFree && item2.iconIndex != idItemJackpot)
+								if (item.iconIndex != idItemBonus && item.iconIndex != idItemFree && item.iconIndex != idItemJackpot)
 								{
-									item2.SetItem(GetIconByIndex(idItemWild), GetAnimatorByIndex(idItemWild), GetSkeletonByIndex(idItemWild), idItemWild);
+									item.SetItem(GetIconByIndex(idItemWild), GetAnimatorByIndex(idItemWild), GetSkeletonByIndex(idItemWild), idItemWild);
 								}
 							}
 						}
@@ -543,10 +543,10 @@ public class XOSlotMachine : MonoBehaviour
 		foreach (XOSlotMachineColumn column in columns)
 		{
 			// Matches the item's index field, not its position in the column.
-			XOSlotMachineItem xOSlotMachineItem = column.items.FirstOrDefault((XOSlotMachineItem a) => a.index == index);
-			if (xOSlotMachineItem != null)
+			XOSlotMachineItem item = column.items.FirstOrDefault((XOSlotMachineItem a) => a.index == index);
+			if (item != null)
 			{
-				return xOSlotMachineItem;
+				return item;
 			}
 		}
 		return null;
