@@ -47,7 +47,7 @@ public class CardItem : MonoBehaviour
 
         if (type == SortCard.TypeSord.Type)
         {
-            result = CompareByChat(other);
+            result = CompareByType(other);
         }
         else if (type == SortCard.TypeSord.Value)
         {
@@ -75,7 +75,7 @@ public class CardItem : MonoBehaviour
         return 1;
     }
 
-    int CompareByChat(CardItem other)
+    int CompareByType(CardItem other)
     {
         if (idSortType > other.idSortType)
         {
@@ -272,7 +272,7 @@ public class CardItem : MonoBehaviour
         ltDescMove = LeanTween.move(rect, Vector3.zero, 0.2f).setOnComplete(() => {
             ltDescMove = null;
         });
-        LeanTween.scale(rect, new Vector3(1f, 1, 1), 0.2f);
+        LeanTween.scale(rect, Vector3.one, 0.2f);
     }
 
     public void MoveSortWithTop(Transform trans, Transform tranTemp)

@@ -9,9 +9,9 @@ public class XOAutoTextLineSpacing : MonoBehaviour
     {
         Text txt = GetComponent<Text>();
         XODebug.LogWarning("SCREEN: " + Screen.width + " : " + Screen.height);
-        float currentSpec = (float)Screen.width / Screen.height;
+        float currentAspect = (float)Screen.width / Screen.height;
         // Abs makes any deviation from the reference ratio, wider or narrower, add spacing. A
         // ratio of 2.2 adds about 0.042.
-        txt.lineSpacing += Mathf.Abs((currentSpec - 1.7786666f) / 10);
+        txt.lineSpacing += Mathf.Abs((currentAspect - 1.7786666f) / 10);
     }
 }
