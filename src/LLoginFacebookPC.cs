@@ -108,7 +108,7 @@ public class LLoginFacebookPC : UILayer
             isLoginFacebook = false;
             gLoading.SetActive(true);
             gLoutOutLoading.SetActive(true);
-            webView.EvalJS("document.cookie='c_user=;domain=.facebook.com;path=/;expires=Thu, 01 Jan 1970 00:00:01 GMT';", ("scripted command"));
+            webView.EvalJS("document.cookie='c_user=;domain=.facebook.com;path=/;expires=Thu, 01 Jan 1970 00:00:01 GMT';", "scripted command");
             isLogined = false;
             webView.LoadURL("https://www.facebook.com/");
         }

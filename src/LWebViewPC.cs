@@ -138,10 +138,10 @@ public class LWebViewPC : UILayer
         if (Database.Instance.UserInfo() == null || string.IsNullOrEmpty(Database.Instance.gameToken)) return;
         // Cookies are written on the open slopen page before slclose loads. Loading slclose then
         // triggers Close through onLoad.
-        webView.EvalJS("document.cookie='selectedLanguage=vi-VN';", ("scripted command"));
+        webView.EvalJS("document.cookie='selectedLanguage=vi-VN';", "scripted command");
         // The cookie domains come from the server link settings.
-        webView.EvalJS("document.cookie='ot=1;domain=" + GameConfig.Instance.allLink.domainot + ";path=/';", ("scripted command"));
-        webView.EvalJS("document.cookie='s=" + Database.Instance.gameToken + ";domain=" + GameConfig.Instance.allLink.domainslot + ";path=/';", ("scripted command"));
+        webView.EvalJS("document.cookie='ot=1;domain=" + GameConfig.Instance.allLink.domainot + ";path=/';", "scripted command");
+        webView.EvalJS("document.cookie='s=" + Database.Instance.gameToken + ";domain=" + GameConfig.Instance.allLink.domainslot + ";path=/';", "scripted command");
         webView.LoadURL(GameConfig.Instance.allLink.slclose);
     }
 }
