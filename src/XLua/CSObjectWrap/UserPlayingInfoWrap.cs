@@ -69,10 +69,8 @@ namespace XLua.CSObjectWrap
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int __CreateInstance(RealStatePtr L)
         {
-            int num2;
             try
             {
-                object obj2;
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
                 // Index 1 holds the class table the call came through. A stack of exactly one
                 // therefore means no constructor arguments, and the real first argument sits at
@@ -80,638 +78,573 @@ namespace XLua.CSObjectWrap
                 if (LuaAPI.lua_gettop(L) == 1)
                 {
                     translator.Push(L, new UserPlayingInfo());
-                    num2 = 1;
+                    return 1;
                 }
                 else if ((LuaAPI.lua_gettop(L) == 2) && (LuaTypes.LUA_TNUMBER == LuaAPI.lua_type(L, 2)))
                 {
                     translator.Push(L, new UserPlayingInfo(LuaAPI.lua_tonumber(L, 2)));
-                    num2 = 1;
+                    return 1;
                 }
                 else if ((LuaAPI.lua_gettop(L) == 2) && translator.Assignable(L, 2, typeof(Sfs2X.Entities.SFSUser)))
                 {
-                    obj2 = translator.GetObject(L, 2, typeof(Sfs2X.Entities.SFSUser));
-                    translator.Push(L, new UserPlayingInfo((Sfs2X.Entities.SFSUser) obj2));
-                    num2 = 1;
+                    Sfs2X.Entities.SFSUser user = (Sfs2X.Entities.SFSUser) translator.GetObject(L, 2, typeof(Sfs2X.Entities.SFSUser));
+                    translator.Push(L, new UserPlayingInfo(user));
+                    return 1;
                 }
                 else if ((LuaAPI.lua_gettop(L) == 2) && translator.Assignable(L, 2, typeof(Sfs2X.Entities.Data.SFSObject)))
                 {
-                    obj2 = translator.GetObject(L, 2, typeof(Sfs2X.Entities.Data.SFSObject));
-                    translator.Push(L, new UserPlayingInfo((Sfs2X.Entities.Data.SFSObject) obj2));
-                    num2 = 1;
+                    Sfs2X.Entities.Data.SFSObject data = (Sfs2X.Entities.Data.SFSObject) translator.GetObject(L, 2, typeof(Sfs2X.Entities.Data.SFSObject));
+                    translator.Push(L, new UserPlayingInfo(data));
+                    return 1;
                 }
                 else
                 {
                     // luaL_error raises a Lua error and does not return normally, so the
-                    // assignment only satisfies the compiler.
-                    num2 = LuaAPI.luaL_error(L, "invalid arguments to UserPlayingInfo constructor!");
+                    // return only satisfies the compiler.
+                    return LuaAPI.luaL_error(L, "invalid arguments to UserPlayingInfo constructor!");
                 }
             }
             catch (Exception exception)
             {
                 // Any C# exception from a constructor becomes a Lua error carrying the full
                 // exception text, stack trace included, instead of crossing back into native code.
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _m_DecreaseMoney(RealStatePtr L)
         {
-            int num2;
             try
             {
                 // Index 1 is self, so scripts must use colon syntax such as
                 // info:DecreaseMoney(10). With a dot call the amount lands at index 1 and the call
                 // ends in a Lua error.
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
                 // lua_tonumber gives 0 for nil or a non-numeric value, so a missing or mistyped
                 // amount reaches DecreaseMoney as 0 with no error. A numeric string such as "10"
                 // is converted.
                 double money = LuaAPI.lua_tonumber(L, 2);
-                fastGetCSObj.DecreaseMoney(money);
+                gen_to_be_invoked.DecreaseMoney(money);
                 // Zero results: the method returns nothing to Lua.
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _m_IncreaseMoney(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
                 // Same argument rule as DecreaseMoney: a nil or non-numeric amount arrives as 0.
                 double money = LuaAPI.lua_tonumber(L, 2);
-                fastGetCSObj.IncreaseMoney(money);
-                num2 = 0;
+                gen_to_be_invoked.IncreaseMoney(money);
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _m_IsNewestUpdate(RealStatePtr L)
         {
-            int num2;
             try
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
                 System.DateTime lastTime;
                 // The second argument must be a DateTime object from the C# side, for example one
                 // read from lastTimeUpdate. A plain Lua number or a date string is not a DateTime.
                 translator.Get<System.DateTime>(L, 2, out lastTime);
-                bool flag = fastGetCSObj.IsNewestUpdate(lastTime);
+                bool gen_ret = gen_to_be_invoked.IsNewestUpdate(lastTime);
                 // The comparison result goes back to Lua as a boolean, one return value.
-                LuaAPI.lua_pushboolean(L, flag);
-                num2 = 1;
+                LuaAPI.lua_pushboolean(L, gen_ret);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _m_SetUserPlayingInfo(RealStatePtr L)
         {
-            int num2;
             try
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
                 // No overload check is made here, unlike UpdateInfo; the argument is fetched
                 // directly as server data.
                 Sfs2X.Entities.Data.SFSObject data = (Sfs2X.Entities.Data.SFSObject) translator.GetObject(L, 2, typeof(Sfs2X.Entities.Data.SFSObject));
-                fastGetCSObj.SetUserPlayingInfo(data);
-                num2 = 0;
+                gen_to_be_invoked.SetUserPlayingInfo(data);
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _m_UpdateInfo(RealStatePtr L)
         {
-            int num2;
             try
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
                 // A whole UserPlayingInfo is tried before server data. Anything else, or any count
                 // other than one argument, reaches the error branch.
                 if ((LuaAPI.lua_gettop(L) == 2) && translator.Assignable(L, 2, typeof(UserPlayingInfo)))
                 {
                     UserPlayingInfo playingInfo = (UserPlayingInfo) translator.GetObject(L, 2, typeof(UserPlayingInfo));
-                    fastGetCSObj.UpdateInfo(playingInfo);
-                    num2 = 0;
+                    gen_to_be_invoked.UpdateInfo(playingInfo);
+                    return 0;
                 }
                 else if ((LuaAPI.lua_gettop(L) == 2) && translator.Assignable(L, 2, typeof(Sfs2X.Entities.Data.SFSObject)))
                 {
                     Sfs2X.Entities.Data.SFSObject data = (Sfs2X.Entities.Data.SFSObject) translator.GetObject(L, 2, typeof(Sfs2X.Entities.Data.SFSObject));
-                    fastGetCSObj.UpdateInfo(data);
-                    num2 = 0;
+                    gen_to_be_invoked.UpdateInfo(data);
+                    return 0;
                 }
                 else
                 {
-                    num2 = LuaAPI.luaL_error(L, "invalid arguments to UserPlayingInfo.UpdateInfo!");
+                    return LuaAPI.luaL_error(L, "invalid arguments to UserPlayingInfo.UpdateInfo!");
                 }
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _m_UpdateMoney(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
                 // The amount passes through lua_tonumber as in IncreaseMoney, so nil arrives as 0.
                 double money = LuaAPI.lua_tonumber(L, 2);
-                fastGetCSObj.UpdateMoney(money);
-                num2 = 0;
+                gen_to_be_invoked.UpdateMoney(money);
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_avatar(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
-                LuaAPI.lua_pushstring(L, fastGetCSObj.avatar);
-                num2 = 1;
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                LuaAPI.lua_pushstring(L, gen_to_be_invoked.avatar);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_cash(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
                 // Balances go to Lua as double-precision numbers, so integer amounts above 2^53,
                 // about 9.0e15, lose exact precision in both directions.
-                LuaAPI.lua_pushnumber(L, fastGetCSObj.cash);
-                num2 = 1;
+                LuaAPI.lua_pushnumber(L, gen_to_be_invoked.cash);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_coin(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
-                LuaAPI.lua_pushnumber(L, fastGetCSObj.coin);
-                num2 = 1;
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                LuaAPI.lua_pushnumber(L, gen_to_be_invoked.coin);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_device(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
                 // device is handed to Lua as an integer, unlike the balance fields, which go out
                 // as floating-point numbers.
-                LuaAPI.xlua_pushinteger(L, fastGetCSObj.device);
-                num2 = 1;
+                LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.device);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_displayName(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
-                LuaAPI.lua_pushstring(L, fastGetCSObj.displayName);
-                num2 = 1;
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                LuaAPI.lua_pushstring(L, gen_to_be_invoked.displayName);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_isViewer(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
-                LuaAPI.lua_pushboolean(L, fastGetCSObj.isViewer);
-                num2 = 1;
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                LuaAPI.lua_pushboolean(L, gen_to_be_invoked.isViewer);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_lastTimeUpdate(RealStatePtr L)
         {
-            int num2;
             try
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
                 // The DateTime is pushed as a C# object, not a Lua number, so Lua arithmetic and
                 // os.time values do not apply to it directly.
-                translator.Push(L, fastGetCSObj.lastTimeUpdate);
-                num2 = 1;
+                translator.Push(L, gen_to_be_invoked.lastTimeUpdate);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_level(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
                 // level comes out as a Lua string, so scripts need tonumber before comparing it
                 // numerically; as strings, "10" < "9" holds.
-                LuaAPI.lua_pushstring(L, fastGetCSObj.level);
-                num2 = 1;
+                LuaAPI.lua_pushstring(L, gen_to_be_invoked.level);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_money(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
-                LuaAPI.lua_pushnumber(L, fastGetCSObj.money);
-                num2 = 1;
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                LuaAPI.lua_pushnumber(L, gen_to_be_invoked.money);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_sex(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
                 // sex is carried to Lua as a string, not as a number.
-                LuaAPI.lua_pushstring(L, fastGetCSObj.sex);
-                num2 = 1;
+                LuaAPI.lua_pushstring(L, gen_to_be_invoked.sex);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_userName(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
-                LuaAPI.lua_pushstring(L, fastGetCSObj.userName);
-                num2 = 1;
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                LuaAPI.lua_pushstring(L, gen_to_be_invoked.userName);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_vipIndex(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
-                LuaAPI.xlua_pushinteger(L, fastGetCSObj.vipIndex);
-                num2 = 1;
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.vipIndex);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _g_get_vipPoint(RealStatePtr L)
         {
-            int num2;
             try
             {
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1);
                 // vipPoint is also a string on the Lua side; convert it with tonumber before
                 // arithmetic or numeric comparison.
-                LuaAPI.lua_pushstring(L, fastGetCSObj.vipPoint);
-                num2 = 1;
+                LuaAPI.lua_pushstring(L, gen_to_be_invoked.vipPoint);
+                return 1;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_avatar(RealStatePtr L)
         {
             // lua_tostring turns a number into its string form, so info.avatar = 5 stores "5".
-            int num2;
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).avatar = LuaAPI.lua_tostring(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_cash(RealStatePtr L)
         {
-            int num2;
             // A nil or non-numeric value stores 0 here, replacing the balance without an error.
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).cash = LuaAPI.lua_tonumber(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_coin(RealStatePtr L)
         {
-            int num2;
             // Same rule as cash: nil or a non-numeric value stores 0.
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).coin = LuaAPI.lua_tonumber(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_device(RealStatePtr L)
         {
-            int num2;
             // The value is read as an integer; pass a whole number.
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).device = LuaAPI.xlua_tointeger(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_displayName(RealStatePtr L)
         {
-            int num2;
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).displayName = LuaAPI.lua_tostring(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_isViewer(RealStatePtr L)
         {
-            int num2;
             // lua_toboolean follows Lua truth: only nil and false give false, so 0 or an empty
             // string sets isViewer to true.
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).isViewer = LuaAPI.lua_toboolean(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_lastTimeUpdate(RealStatePtr L)
         {
-            int num2;
             try
             {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-                UserPlayingInfo fastGetCSObj = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
+                UserPlayingInfo gen_to_be_invoked = (UserPlayingInfo) translator.FastGetCSObj(L, 1);
                 System.DateTime datetime;
                 // Pass a DateTime that came from C#, such as one read back from lastTimeUpdate.
                 translator.Get<System.DateTime>(L, 2, out datetime);
-                fastGetCSObj.lastTimeUpdate = datetime;
-                num2 = 0;
+                gen_to_be_invoked.lastTimeUpdate = datetime;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_level(RealStatePtr L)
         {
-            int num2;
             // level is kept as a string; a number assigned from Lua is stored in its string form.
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).level = LuaAPI.lua_tostring(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_money(RealStatePtr L)
         {
-            int num2;
             // Same rule as cash: nil or a non-numeric value stores 0, overwriting the current
             // money.
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).money = LuaAPI.lua_tonumber(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_sex(RealStatePtr L)
         {
-            int num2;
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).sex = LuaAPI.lua_tostring(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_userName(RealStatePtr L)
         {
-            int num2;
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).userName = LuaAPI.lua_tostring(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_vipIndex(RealStatePtr L)
         {
-            int num2;
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).vipIndex = LuaAPI.xlua_tointeger(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int _s_set_vipPoint(RealStatePtr L)
         {
-            int num2;
             // vipPoint is kept as a string; a number assigned from Lua is stored in its string
             // form.
             try
             {
                 ((UserPlayingInfo) ObjectTranslatorPool.Instance.Find(L).FastGetCSObj(L, 1)).vipPoint = LuaAPI.lua_tostring(L, 2);
-                num2 = 0;
+                return 0;
             }
             catch (Exception exception)
             {
-                num2 = LuaAPI.luaL_error(L, "c# exception:" + exception);
+                return LuaAPI.luaL_error(L, "c# exception:" + exception);
             }
-            return num2;
         }
     }
 }
