@@ -33,27 +33,26 @@ public class Gradient : BaseMeshEffect {
 
         switch (GradientType) {    
             case Type.Horizontal: {
-                // For Horizontal, bottomY and topY hold the minimum and maximum x.
-                var bottomY = vertexList[0].position.x;
-                var topY = vertexList[0].position.x;
+                var leftX = vertexList[0].position.x;
+                var rightX = vertexList[0].position.x;
 
-                var y = 0f;
+                var x = 0f;
 
                 // Index 0 already seeds the minimum and maximum, so the scan stops at 1.
                 for (int i = nCount - 1; i >= 1; --i) {
-                    y = vertexList[i].position.x;
+                    x = vertexList[i].position.x;
 
-                    if (y > topY) {
-                        topY = y;
+                    if (x > rightX) {
+                        rightX = x;
                     }
-                    else if (y < bottomY) {
-                        bottomY = y;
+                    else if (x < leftX) {
+                        leftX = x;
                     }
                 }
 
                 // This factor normalizes the position. For an extent of 0 to 200 it is 0.005, so a
                 // vertex at 50 gets t = 0.25.
-                var uiElementHeight = 1 / (topY - bottomY);
+                var uiElementWidth = 1 / (rightX - leftX);
 
                 var tempVertex = new UIVertex();
 
@@ -61,7 +60,7 @@ public class Gradient : BaseMeshEffect {
                 // shared vertices. Both hold the same positions.
                 for (int i = 0; i < helper.currentVertCount; ++i) {
                     helper.PopulateUIVertex(ref tempVertex, i);
-                    tempVertex.color = Color32.Lerp(EndColor, StartColor, ((tempVertex.position.x - bottomY) * uiElementHeight) - Offset);
+                    tempVertex.color = Color32.Lerp(EndColor, StartColor, ((tempVertex.position.x - leftX) * uiElementWidth) - Offset);
                     helper.SetUIVertex(tempVertex, i);
                 }
                 break;
