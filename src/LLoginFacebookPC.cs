@@ -39,17 +39,17 @@ public class LLoginFacebookPC : UILayer
                 gLoutOutLoading.SetActive(false);
                 if (url.Contains("https://www.facebook.com/connect/login_success.html#access_token="))
                 {
-                    var _url = url.Replace("https://www.facebook.com/connect/login_success.html#access_token=", "");
+                    var token = url.Replace("https://www.facebook.com/connect/login_success.html#access_token=", "");
                     // Keeps the text between "#access_token=" and "&expires_in", e.g.
                     // "...#access_token=ABC&expires_in=5183" gives "ABC".
-                    _url = Regex.Split(_url, "&expires_in")[0];
-                    fbSessionKey = _url;
+                    token = Regex.Split(token, "&expires_in")[0];
+                    fbSessionKey = token;
                     // The layer closes before the Lua callback runs. isLogined is set only when a
                     // callback exists.
                     Close();
                     if (xoLuaCallback != null)
                     {
-                        xoLuaCallback.InvokeLua("OnFacebookWebViewResult", _url);
+                        xoLuaCallback.InvokeLua("OnFacebookWebViewResult", token);
                         isLogined = true;
                     }
                 }

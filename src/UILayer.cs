@@ -227,13 +227,13 @@ public class UILayer : MonoBehaviour
             }
             else
             {
-                StartCoroutine(DelaytoRunAnim(key));
+                StartCoroutine(DelayToRunAnim(key));
             }
         }
         else
             this.isLayerAnimOpenDone = true;
     }
-    private IEnumerator DelaytoRunAnim(AnimKey key)
+    private IEnumerator DelayToRunAnim(AnimKey key)
     {
         yield return new WaitForSeconds(0.2f);
         anim.SetTrigger(key.ToString());
