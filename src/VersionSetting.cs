@@ -93,7 +93,7 @@ public class AssetBundleSetting
         {
             return null;
         }
-        return this.data.FirstOrDefault((AssetBundleSettingItem a) => a.name.Equals(name));
+        return this.data.FirstOrDefault(a => a.name.Equals(name));
     }
     /// <summary>
     /// Returns the first item whose gid list holds the id. Items without a gid list are skipped.
@@ -104,7 +104,7 @@ public class AssetBundleSetting
         {
             return null;
         }
-        return this.data.FirstOrDefault((AssetBundleSettingItem a) => a.gid != null && a.gid.Contains(gameId));
+        return this.data.FirstOrDefault(a => a.gid != null && a.gid.Contains(gameId));
     }
     /// <summary>
     /// A missing list counts as holding no ids.

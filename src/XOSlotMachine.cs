@@ -95,7 +95,7 @@ public class XOSlotMachine : MonoBehaviour
 
 	public void Start()
 	{
-		columns.ForEach(delegate(XOSlotMachineColumn a)
+		columns.ForEach(a =>
 		{
 			a.FirstRandomItem();
 		});
@@ -184,7 +184,7 @@ public class XOSlotMachine : MonoBehaviour
 		// During free spins the sticky free wild cards stay visible between spins.
 		if (type == MachineType.SLOT_25_LINE_STICK_WILD && !isSpinFree)
 		{
-			gFreeWillCards.ForEach(delegate(GameObject a)
+			gFreeWillCards.ForEach(a =>
 			{
 				a.SetActive(false);
 			});
@@ -240,7 +240,7 @@ public class XOSlotMachine : MonoBehaviour
 				bool hasWill = false;
 				for (int i = 0; i < columns.Count; i++)
 				{
-					if (columns[i].items.Any((XOSlotMachineItem a) => a.iconIndex == idItemWild))
+					if (columns[i].items.Any(a => a.iconIndex == idItemWild))
 					{
 						hasWill = true;
 						gWillCards[i].SetActive(true);
@@ -267,7 +267,7 @@ public class XOSlotMachine : MonoBehaviour
 					// A new spin may start while the wild cards are still shown.
 					isRunning = false;
 					yield return new WaitForSeconds(0.8f / speed);
-					gWillCards.ForEach(delegate(GameObject a)
+					gWillCards.ForEach(a =>
 					{
 						a.SetActive(false);
 					});
@@ -298,7 +298,7 @@ public class XOSlotMachine : MonoBehaviour
 					bool hasWill = false;
 					for (int i = 0; i < columns.Count; i++)
 					{
-						if (columns[i].items.Any((XOSlotMachineItem a) => a.iconIndex == idItemWild))
+						if (columns[i].items.Any(a => a.iconIndex == idItemWild))
 						{
 							hasWill = true;
 							gWillCards[i].SetActive(true);
@@ -325,7 +325,7 @@ public class XOSlotMachine : MonoBehaviour
 						}
 						isRunning = false;
 						yield return new WaitForSeconds(0.8f);
-						gWillCards.ForEach(delegate(GameObject a)
+						gWillCards.ForEach(a =>
 						{
 							a.SetActive(false);
 						});
@@ -390,7 +390,7 @@ public class XOSlotMachine : MonoBehaviour
 			if (allowSelectLineInMachine)
 			{
 				// When lines can be selected in the machine, id must match a line in lineWins.
-				lineWins.FirstOrDefault((XOSlotMachineLineWin a) => a.id == id).SetLineSelect(false);
+				lineWins.FirstOrDefault(a => a.id == id).SetLineSelect(false);
 			}
 		}
 		else
@@ -398,7 +398,7 @@ public class XOSlotMachine : MonoBehaviour
 			idLineSelecteds.Add(id);
 			if (allowSelectLineInMachine)
 			{
-				lineWins.FirstOrDefault((XOSlotMachineLineWin a) => a.id == id).SetLineSelect(true);
+				lineWins.FirstOrDefault(a => a.id == id).SetLineSelect(true);
 			}
 		}
 		OnCallBackLineSelectLua.Invoke();
@@ -427,7 +427,7 @@ public class XOSlotMachine : MonoBehaviour
 	{
 		if (lineWins != null)
 		{
-			lineWins.ForEach(delegate(XOSlotMachineLineWin a)
+			lineWins.ForEach(a =>
 			{
 				a.Hide();
 			});
@@ -437,7 +437,7 @@ public class XOSlotMachine : MonoBehaviour
 	public void ShowLineAndItemWin(List<int> lineTemps, List<int> itemWins)
 	{
 		ShowLineSelected(lineTemps, -1f);
-		columns.ForEach(delegate(XOSlotMachineColumn a)
+		columns.ForEach(a =>
 		{
 			a.ShowItemWin(itemWins);
 		});
@@ -445,7 +445,7 @@ public class XOSlotMachine : MonoBehaviour
 
 	public void HideItemWin()
 	{
-		columns.ForEach(delegate(XOSlotMachineColumn a)
+		columns.ForEach(a =>
 		{
 			a.HideItemWin();
 		});
@@ -453,7 +453,7 @@ public class XOSlotMachine : MonoBehaviour
 
 	public void HideItemWin(List<int> itemIds)
 	{
-		columns.ForEach(delegate(XOSlotMachineColumn a)
+		columns.ForEach(a =>
 		{
 			a.HideItemWin(itemIds);
 		});
@@ -463,7 +463,7 @@ public class XOSlotMachine : MonoBehaviour
 	{
 		if (lineWins != null)
 		{
-			lineWins.ForEach(delegate(XOSlotMachineLineWin a)
+			lineWins.ForEach(a =>
 			{
 				a.disableTrigger = false;
 			});
@@ -474,7 +474,7 @@ public class XOSlotMachine : MonoBehaviour
 	{
 		if (lineWins != null)
 		{
-			lineWins.ForEach(delegate(XOSlotMachineLineWin a)
+			lineWins.ForEach(a =>
 			{
 				a.disableTrigger = true;
 			});
@@ -485,7 +485,7 @@ public class XOSlotMachine : MonoBehaviour
 	{
 		// Stays set for the rest of the shown code and switches skeletons to the free set.
 		isSpinFree = true;
-		columns.ForEach(delegate(XOSlotMachineColumn a)
+		columns.ForEach(a =>
 		{
 			a.FirstRandomItem();
 		});
@@ -543,7 +543,7 @@ public class XOSlotMachine : MonoBehaviour
 		foreach (XOSlotMachineColumn column in columns)
 		{
 			// Matches the item's index field, not its position in the column.
-			XOSlotMachineItem item = column.items.FirstOrDefault((XOSlotMachineItem a) => a.index == index);
+			XOSlotMachineItem item = column.items.FirstOrDefault(a => a.index == index);
 			if (item != null)
 			{
 				return item;
